@@ -270,6 +270,14 @@ namespace Grover
                             ((ICallable<Qubit, QVoid>)(@X__)).Apply(@q);
                             ((ICallable<Qubit, QVoid>)(@H__)).Apply(@q);
                             this.@Reset__.Apply(@q);
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[0L], m[0L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[1L], m[0L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[0L], m[1L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[2L], m[1L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[3L], m[2L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[1L], m[2L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[3L], m[3L]));
+                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[2L], m[3L]));
                             this.@ResetAll__.Apply(m);
                             					/// remembering to reset
                         }
