@@ -29,7 +29,7 @@ namespace Microsoft.Quantum.Intrinsic
 
         public void Apply(IQArray<Qubit> qubits)
         {
-            foreach (var qubit in qubits.Reverse()) simulator.Release(qubit);
+            foreach (var qubit in qubits) simulator.Release(qubit);
         }
     }
 
