@@ -304,7 +304,7 @@ namespace Q_Teleportation {
                 Message__.Apply($"----------------------------------------\n");
             }
 
-            if (equal >= 10000 && equal < 100000)
+            if (equal >= 10000)
             {
 
                 Message__.Apply($"\n-----------------------------------------");

@@ -39,15 +39,10 @@ namespace Program.Tests
         [InlineData(999L, 39)]
         [InlineData(9999L, 40)]
         [InlineData(99999L, 41)]
+        [InlineData(100000L, 41)]
         public void TeleportationTableWidensWithTheCount(long count, int width)
         {
             Assert.StartsWith("\n" + new string('-', width) + NewLine, Run(m => Q_Teleportation.Display.Run(m, count, 0, count)).Printed);
-        }
-
-        [Fact]
-        public void TeleportationTableForALargerCountPrintsNothing()
-        {
-            Assert.Empty(Run(m => Q_Teleportation.Display.Run(m, 100000, 0, 100000)).Printed);
         }
 
         [Fact]
