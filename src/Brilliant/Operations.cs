@@ -79,7 +79,7 @@ namespace Brilliant {
 			try {
 				try {
 					foreach (var i in new QRange(1, iterations)) {
-						((ICallable<(double, Qubit), QVoid>)Rx__).Apply((theta, qubit));
+						Rx__.Apply((theta, qubit));
 						var result = M__.Apply(qubit);
 						var oneCount = Microsoft__Quantum__Convert__ResultArrayAsInt.Apply(new QArray<Result>(new Result[] { result, }));
 						var spin = 2 * oneCount - 1;

@@ -184,7 +184,7 @@ namespace Grover
         (__in) =>
         {
             var q = __in;
-            ((ICallable<(IQArray<Qubit>,Qubit), QVoid>)this.Z__.Controlled).Apply((new QArray<Qubit>(new[] { q[0L] }), q[1L]));
+            this.Z__.Controlled.Apply((new QArray<Qubit>(new[] { q[0L] }), q[1L]));
             return QVoid.Instance;
         }
         ;

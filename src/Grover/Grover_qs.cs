@@ -252,32 +252,32 @@ namespace Grover
                     bool __arg1__ = true;
                     try
                     {
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[0L], m[0L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[1L], m[0L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[0L], m[1L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[2L], m[1L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[3L], m[2L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[1L], m[2L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[3L], m[3L]));
-                        ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[2L], m[3L]));
+                        @CNOT__.Apply((f[0L], m[0L]));
+                        @CNOT__.Apply((f[1L], m[0L]));
+                        @CNOT__.Apply((f[0L], m[1L]));
+                        @CNOT__.Apply((f[2L], m[1L]));
+                        @CNOT__.Apply((f[3L], m[2L]));
+                        @CNOT__.Apply((f[1L], m[2L]));
+                        @CNOT__.Apply((f[3L], m[3L]));
+                        @CNOT__.Apply((f[2L], m[3L]));
                         var @q = @Allocate__.Apply();
                         bool __arg2__ = true;
                         try
                         {
-                            ((ICallable<Qubit, QVoid>)(@X__)).Apply(@q);
-                            ((ICallable<Qubit, QVoid>)(@H__)).Apply(@q);
-                            ((ICallable<(IQArray<Qubit>,Qubit), QVoid>)(this.@X__.Controlled)).Apply((m, @q));
-                            ((ICallable<Qubit, QVoid>)(@X__)).Apply(@q);
-                            ((ICallable<Qubit, QVoid>)(@H__)).Apply(@q);
+                            @X__.Apply(@q);
+                            @H__.Apply(@q);
+                            this.@X__.Controlled.Apply((m, @q));
+                            @X__.Apply(@q);
+                            @H__.Apply(@q);
                             this.@Reset__.Apply(@q);
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[0L], m[0L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[1L], m[0L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[0L], m[1L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[2L], m[1L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[3L], m[2L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[1L], m[2L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[3L], m[3L]));
-                            ((ICallable<(Qubit,Qubit), QVoid>)(@CNOT__)).Apply((f[2L], m[3L]));
+                            @CNOT__.Apply((f[0L], m[0L]));
+                            @CNOT__.Apply((f[1L], m[0L]));
+                            @CNOT__.Apply((f[0L], m[1L]));
+                            @CNOT__.Apply((f[2L], m[1L]));
+                            @CNOT__.Apply((f[3L], m[2L]));
+                            @CNOT__.Apply((f[1L], m[2L]));
+                            @CNOT__.Apply((f[3L], m[3L]));
+                            @CNOT__.Apply((f[2L], m[3L]));
                             this.@ResetAll__.Apply(m);
                             					/// remembering to reset
                         }
@@ -438,7 +438,7 @@ namespace Grover
                     var q = __in__;
                     @Microsoft__Quantum__Canon__ApplyToEach.Apply((@H__, q));
                     @Microsoft__Quantum__Canon__ApplyToEach.Apply((@X__, q));
-                    ((ICallable<(IQArray<Qubit>,Qubit), QVoid>)(this.@Z__.Controlled)).Apply((this.@Microsoft__Quantum__Arrays__Most.Apply<IQArray<Qubit>>(q), this.@Microsoft__Quantum__Arrays__Tail.Apply<Qubit>(q)));
+                    this.@Z__.Controlled.Apply((this.@Microsoft__Quantum__Arrays__Most.Apply<IQArray<Qubit>>(q), this.@Microsoft__Quantum__Arrays__Tail.Apply<Qubit>(q)));
                     @Microsoft__Quantum__Canon__ApplyToEach.Apply((@X__, q));
                     @Microsoft__Quantum__Canon__ApplyToEach.Apply((@H__, q));
                     return QVoid.Instance;
@@ -562,9 +562,9 @@ namespace Grover
                         this.sudokuOracle__.Apply(q);
                         var results =
                             new QArray<Result>();
-                        foreach (var qubit in (IQArray<Qubit>)q)
+                        foreach (var qubit in q)
                         {
-                            results = QArray<Result>.Add(results, new QArray<Result>(((ICallable<Qubit, Result>)(@M__)).Apply(qubit)));
+                            results = QArray<Result>.Add(results, new QArray<Result>(@M__.Apply(qubit)));
                         }
                         
                         return results;

@@ -139,7 +139,7 @@ namespace GroverDivisor {
             {
                 var (num,n) = __in__;
                 var markingOracle = MarkDivisor__.Partial(new Func<ValueTuple<IQArray<Qubit>, Qubit>, ValueTuple<long, IQArray<Qubit>, Qubit>>((oracleArgs) => (num, oracleArgs.Item1, oracleArgs.Item2)));
-                var applyMarkingOracleAsPhaseOracle = ApplyMarkingOracleAsPhaseOracle__.Partial(new Func<IQArray<Qubit>, ValueTuple<IAdjointable, IQArray<Qubit>>>((register) => ((IAdjointable)markingOracle, register)));
+                var applyMarkingOracleAsPhaseOracle = ApplyMarkingOracleAsPhaseOracle__.Partial(new Func<IQArray<Qubit>, ValueTuple<IAdjointable, IQArray<Qubit>>>((register) => (markingOracle, register)));
                 var qubitCount = Microsoft__Quantum__Math__BitSizeI.Apply(num);
                 var q = Allocate__.Apply(qubitCount);
                 bool releaseQ = true;
@@ -149,7 +149,7 @@ namespace GroverDivisor {
                     bool releaseAux = true;
                     
                     try {
-                        groverSearch__.Apply((n, q, (IAdjointable)applyMarkingOracleAsPhaseOracle));
+                        groverSearch__.Apply((n, q, applyMarkingOracleAsPhaseOracle));
                         var qResult = Microsoft__Quantum__Measurement__MultiM.Apply(q);
                         var guess = Microsoft__Quantum__Convert__BoolArrayAsInt.Apply(Microsoft__Quantum__Convert__ResultArrayAsBoolArray.Apply(qResult));
                         return guess;

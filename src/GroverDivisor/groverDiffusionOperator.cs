@@ -46,7 +46,7 @@ namespace GroverDivisor
             var q = __in;
             this.Microsoft__Quantum__Canon__ApplyToEach.Apply((this.H__, q));
             this.Microsoft__Quantum__Canon__ApplyToEach.Apply((this.X__, q));
-            ((ICallable<(IQArray<Qubit>,Qubit), QVoid>)this.Z__.Controlled).Apply((this.Microsoft__Quantum__Arrays__Most.Apply<IQArray<Qubit>>(q), this.Microsoft__Quantum__Arrays__Tail.Apply<Qubit>(q)));
+            this.Z__.Controlled.Apply((this.Microsoft__Quantum__Arrays__Most.Apply<IQArray<Qubit>>(q), this.Microsoft__Quantum__Arrays__Tail.Apply<Qubit>(q)));
             this.Microsoft__Quantum__Canon__ApplyToEach.Apply((this.X__, q));
             this.Microsoft__Quantum__Canon__ApplyToEach.Apply((this.H__, q));
             return QVoid.Instance;

@@ -44,8 +44,8 @@ namespace LogicGates
                         bool releaseQubits = true;
                         try
                         {
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q_1);
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<(Qubit,Qubit), Microsoft.Quantum.Simulation.Core.QVoid>)CNOT__).Apply((q_1, aux));
+                            H__.Apply(q_1);
+                            CNOT__.Apply((q_1, aux));
                             if (M__.Apply(aux) == global::Microsoft.Quantum.Simulation.Core.Result.One)
                             {
                                 a_2 = a_2 + 1L;
@@ -153,24 +153,24 @@ namespace LogicGates
                 bool releaseQ2 = true;
                 try
                 {
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)X__).Apply(q2);
-                    foreach (var q_1 in (IEnumerable<Qubit>)q)
+                    X__.Apply(q2);
+                    foreach (var qubit in q)
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q_1);
+                        H__.Apply(qubit);
                     }
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q2);
+                    H__.Apply(q2);
                     f__.Apply((n, q, q2, type));
-                    foreach (var q_1 in (IEnumerable<Qubit>)q)
+                    foreach (var qubit in q)
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q_1);
+                        H__.Apply(qubit);
                     }
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q2);
+                    H__.Apply(q2);
                     var arr = new Microsoft.Quantum.Simulation.Core.QArray<Microsoft.Quantum.Simulation.Core.Result>();
-                    foreach (var q_1 in (IEnumerable<Qubit>)q)
+                    foreach (var qubit in q)
                     {
-                        arr = global::Microsoft.Quantum.Simulation.Core.QArray<Microsoft.Quantum.Simulation.Core.Result>.Add(arr, new Microsoft.Quantum.Simulation.Core.QArray<Microsoft.Quantum.Simulation.Core.Result>(new Result[]{M__.Apply(q_1)}));
+                        arr = global::Microsoft.Quantum.Simulation.Core.QArray<Microsoft.Quantum.Simulation.Core.Result>.Add(arr, new Microsoft.Quantum.Simulation.Core.QArray<Microsoft.Quantum.Simulation.Core.Result>(new Result[]{M__.Apply(qubit)}));
                     }
-                    DisplayArray__.Apply(((global::Microsoft.Quantum.Simulation.Core.IQArray<Microsoft.Quantum.Simulation.Core.Result>)arr?.Copy(), n));
+                    DisplayArray__.Apply((arr?.Copy(), n));
                     ResetAll__.Apply(q);
                     Reset__.Apply(q2);
                     return arr;
@@ -276,19 +276,19 @@ namespace LogicGates
             var (n, qarr, q2, type) = __in__;
             if (type == 0L)
             {
-                ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)X__).Apply(q2);
+                X__.Apply(q2);
             }
             else
             {
                 if (type == 1L)
                 {
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<Qubit, Microsoft.Quantum.Simulation.Core.QVoid>)I__).Apply(q2);
+                    I__.Apply(q2);
                 }
                 else
                 {
-                    foreach (var qr in (IEnumerable<Qubit>)qarr)
+                    foreach (var qr in qarr)
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<(Qubit,Qubit), Microsoft.Quantum.Simulation.Core.QVoid>)CNOT__).Apply((qr, q2));
+                        CNOT__.Apply((qr, q2));
                     }
                 }
             }

@@ -77,16 +77,16 @@ namespace LogicGates
                     bool releaseQ2 = true;
                     try
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)X__).Apply(q2);
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q1);
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q2);
+                        X__.Apply(q2);
+                        H__.Apply(q1);
+                        H__.Apply(q2);
                         // At this point the state is |+>|->. Types 0 and 1 leave q1 in |+>; type 1
                         // adds only a global phase of −1 by flipping q2 in |->. CNOT turns q1 into
                         // |->, and that difference is what the closing H on q1 makes measurable
                         // with a single oracle call.
                         func__.Apply((q1, q2, type));
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q1);
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)H__).Apply(q2);
+                        H__.Apply(q1);
+                        H__.Apply(q2);
                         // After the second H, q2 is |1> whatever the oracle was. It carries no
                         // answer and is reset to |0> without being read.
                         Reset__.Apply(q2);
@@ -220,7 +220,7 @@ namespace LogicGates
                 // constant-zero oracle an explicit step.
                 if ((type == 0L))
                 {
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)I__).Apply(q2);
+                    I__.Apply(q2);
                 }
                 else
                 {
@@ -228,11 +228,11 @@ namespace LogicGates
                     // and large numbers, falls through to the CNOT branch.
                     if ((type == 1L))
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)X__).Apply(q2);
+                        X__.Apply(q2);
                     }
                     else
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<(global::Microsoft.Quantum.Simulation.Core.Qubit,global::Microsoft.Quantum.Simulation.Core.Qubit), global::Microsoft.Quantum.Simulation.Core.QVoid>)CNOT__).Apply((q1, q2));
+                        CNOT__.Apply((q1, q2));
                     }
                 }
 
@@ -358,13 +358,13 @@ namespace LogicGates
                 bool releaseQubits = true;
                 try
                 {
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)X__).Apply(q2);
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)I__).Apply(q1);
+                    X__.Apply(q2);
+                    I__.Apply(q1);
                     // q2 is |1> here and q1 is |0>. Selector 0 applies X a second time, returning
                     // q2 to |0>.
                     if ((type == 0L))
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)X__).Apply(q2);
+                        X__.Apply(q2);
                     }
                     else
                     {
@@ -372,11 +372,11 @@ namespace LogicGates
                         // control q1 at |0>, so q2 also stays |1> there.
                         if ((type == 1L))
                         {
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::Microsoft.Quantum.Simulation.Core.Qubit, global::Microsoft.Quantum.Simulation.Core.QVoid>)I__).Apply(q2);
+                            I__.Apply(q2);
                         }
                         else
                         {
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<(global::Microsoft.Quantum.Simulation.Core.Qubit,global::Microsoft.Quantum.Simulation.Core.Qubit), global::Microsoft.Quantum.Simulation.Core.QVoid>)CNOT__).Apply((q1, q2));
+                            CNOT__.Apply((q1, q2));
                         }
                     }
 
@@ -514,13 +514,13 @@ namespace LogicGates
                 // | 10  |". Two spaces follow each number for one- and two-digit counts.
                 if ((result == 10L))
                 {
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"\n.------------------.");
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|--------| Q1 | Q2 |");
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|------------------|");
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| trues  | {t1}  | {t2}  |");
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|------------------|");
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| falses | {f1}  | {f2}  |");
-                    ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($".------------------.\n");
+                    Message__.Apply($"\n.------------------.");
+                    Message__.Apply($"|--------| Q1 | Q2 |");
+                    Message__.Apply($"|------------------|");
+                    Message__.Apply($"| trues  | {t1}  | {t2}  |");
+                    Message__.Apply($"|------------------|");
+                    Message__.Apply($"| falses | {f1}  | {f2}  |");
+                    Message__.Apply($".------------------.\n");
                     // Returning inside each branch ends the body right after its table.
                     return QVoid.Instance;
                 }
@@ -531,13 +531,13 @@ namespace LogicGates
                     // columns roughly aligned.
                     if ((result == 100L))
                     {
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"\n.------------------.");
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|--------| Q1 | Q2 |");
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|------------------|");
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| trues  | {t1} | {t2} |");
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|------------------|");
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| falses | {f1} | {f2} |");
-                        ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($".------------------.\n");
+                        Message__.Apply($"\n.------------------.");
+                        Message__.Apply($"|--------| Q1 | Q2 |");
+                        Message__.Apply($"|------------------|");
+                        Message__.Apply($"| trues  | {t1} | {t2} |");
+                        Message__.Apply($"|------------------|");
+                        Message__.Apply($"| falses | {f1} | {f2} |");
+                        Message__.Apply($".------------------.\n");
                         return QVoid.Instance;
                     }
 
@@ -547,13 +547,13 @@ namespace LogicGates
                         // counts, with two spaces of padding.
                         if ((result == 1000L))
                         {
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"\n.----------------------.");
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|--------|  Q1  |  Q2  |");
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|----------------------|");
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| trues  | {t1}  | {t2}  |");
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|----------------------|");
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| falses | {f1}  | {f2}  |");
-                            ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($".----------------------.\n");
+                            Message__.Apply($"\n.----------------------.");
+                            Message__.Apply($"|--------|  Q1  |  Q2  |");
+                            Message__.Apply($"|----------------------|");
+                            Message__.Apply($"| trues  | {t1}  | {t2}  |");
+                            Message__.Apply($"|----------------------|");
+                            Message__.Apply($"| falses | {f1}  | {f2}  |");
+                            Message__.Apply($".----------------------.\n");
                             return QVoid.Instance;
                         }
 
@@ -563,13 +563,13 @@ namespace LogicGates
                             // five-digit counts.
                             if ((result == 10000L))
                             {
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"\n.----------------------.");
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|--------|  Q1  |  Q2  |");
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|----------------------|");
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| trues  | {t1} | {t2} |");
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"|----------------------|");
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($"| falses | {f1} | {f2} |");
-                                ((global::Microsoft.Quantum.Simulation.Core.ICallable<global::System.String, global::Microsoft.Quantum.Simulation.Core.QVoid>)Message__).Apply($".----------------------.\n");
+                                Message__.Apply($"\n.----------------------.");
+                                Message__.Apply($"|--------|  Q1  |  Q2  |");
+                                Message__.Apply($"|----------------------|");
+                                Message__.Apply($"| trues  | {t1} | {t2} |");
+                                Message__.Apply($"|----------------------|");
+                                Message__.Apply($"| falses | {f1} | {f2} |");
+                                Message__.Apply($".----------------------.\n");
                                 return QVoid.Instance;
                             }
 

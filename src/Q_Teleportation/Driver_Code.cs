@@ -63,7 +63,7 @@ namespace Q_Teleportation {
         #line 63 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
             foreach (var i in new global::Microsoft.Quantum.Simulation.Core.QRange(1L, count)) {
         #line 64 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-                x = (Random__.Apply((global::Microsoft.Quantum.Simulation.Core.IQArray<global::System.Double>)new global::Microsoft.Quantum.Simulation.Core.QArray<global::System.Double>(0.5, 0.5)) == 0L);
+                x = (Random__.Apply(new global::Microsoft.Quantum.Simulation.Core.QArray<global::System.Double>(0.5, 0.5)) == 0L);
 
         #line hidden
         #line 65 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
