@@ -29,58 +29,51 @@ namespace LogicGates
         public override System.Func<long, Microsoft.Quantum.Simulation.Core.QVoid> __Body__ => (__in__) => 
         {
             var n = __in__;
-            var i = (long)(0L);
-            var a_1 = (long)(0L);
-            var a_2 = (long)(0L);
-            var q = (long)(0L);
+            var f1 = 0L;
+            var t1 = 0L;
+            var t2 = 0L;
+            var f2 = 0L;
+            foreach (var i in new Microsoft.Quantum.Simulation.Core.QRange(1L, n))
             {
-                var aggregated = (global::Microsoft.Quantum.Simulation.Core.QRange)new Microsoft.Quantum.Simulation.Core.QRange(1L, n);
-                using (var enumerator = aggregated.GetEnumerator())
+                (Qubit q, Qubit aux) = (Allocate__.Apply(), Allocate__.Apply());
+                bool releaseQubits = true;
+                try
                 {
-                    while (enumerator.MoveNext())
+                    H__.Apply(q);
+                    CNOT__.Apply((q, aux));
+                    if (M__.Apply(aux) == global::Microsoft.Quantum.Simulation.Core.Result.One)
                     {
-                        var i_1 = (long)enumerator.Current;
-                        (Qubit q_1, Qubit aux) = (Allocate__.Apply(), Allocate__.Apply());
-                        bool releaseQubits = true;
-                        try
-                        {
-                            H__.Apply(q_1);
-                            CNOT__.Apply((q_1, aux));
-                            if (M__.Apply(aux) == global::Microsoft.Quantum.Simulation.Core.Result.One)
-                            {
-                                a_2 = a_2 + 1L;
-                            }
-                            if (M__.Apply(aux) == global::Microsoft.Quantum.Simulation.Core.Result.Zero)
-                            {
-                                q = q + 1L;
-                            }
-                            if (M__.Apply(q_1) == global::Microsoft.Quantum.Simulation.Core.Result.One)
-                            {
-                                a_1 = a_1 + 1L;
-                            }
-                            if (M__.Apply(q_1) == global::Microsoft.Quantum.Simulation.Core.Result.Zero)
-                            {
-                                i = i + 1L;
-                            }
-                        }
-                        catch
-                        {
-                            releaseQubits = false;
-                            throw;
-                        }
-                        finally
-                        {
-                            if (releaseQubits)
-                            {
-                                Release__.Apply(q_1);
-                                Release__.Apply(aux);
-                            }
-                        }
+                        t2 = t2 + 1L;
+                    }
+                    if (M__.Apply(aux) == global::Microsoft.Quantum.Simulation.Core.Result.Zero)
+                    {
+                        f2 = f2 + 1L;
+                    }
+                    if (M__.Apply(q) == global::Microsoft.Quantum.Simulation.Core.Result.One)
+                    {
+                        t1 = t1 + 1L;
+                    }
+                    if (M__.Apply(q) == global::Microsoft.Quantum.Simulation.Core.Result.Zero)
+                    {
+                        f1 = f1 + 1L;
+                    }
+                }
+                catch
+                {
+                    releaseQubits = false;
+                    throw;
+                }
+                finally
+                {
+                    if (releaseQubits)
+                    {
+                        Release__.Apply(q);
+                        Release__.Apply(aux);
                     }
                 }
             }
         
-            Display__.Apply((a_1, a_2, i, q));
+            Display__.Apply((t1, t2, f1, f2));
         
             return Microsoft.Quantum.Simulation.Core.QVoid.Instance;
         }
