@@ -47,13 +47,9 @@ namespace Grover
             {
                 this.groverSearchTest__.Apply((q, n));
                 var m = new QArray<Result>();
+                foreach (var qi in q)
                 {
-                    var _arrayVar0 = q;
-                    for (var _index1 = 0L; _index1 < _arrayVar0.Length; _index1++)
-                    {
-                        var qi = _arrayVar0[_index1];
-                        m = QArray<Result>.Add(m, new QArray<Result>(this.M__.Apply(qi)));
-                    }
+                    m = QArray<Result>.Add(m, new QArray<Result>(this.M__.Apply(qi)));
                 }
 
                 return m;
@@ -118,14 +114,10 @@ namespace Grover
         {
             var (q,n) = __in;
             this.Microsoft__Quantum__Canon__ApplyToEach.Apply((this.H__, q));
+            foreach (var u in new QRange(1L, n))
             {
-                var _arrayVar0 = new QRange(1L, n);
-                for (var _index1 = _arrayVar0.Start; _index1 <= _arrayVar0.End && _index1 > 0L || _index1 >= _arrayVar0.End && _index1 < 0L; _index1 += _arrayVar0.Step)
-                {
-                    var u = _index1;
-                    this.testOracle__.Apply(q);
-                    this.groverDiffusionOperator__.Apply(q);
-                }
+                this.testOracle__.Apply(q);
+                this.groverDiffusionOperator__.Apply(q);
             }
 
             return QVoid.Instance;

@@ -87,9 +87,7 @@ namespace Grover
             {
                 return (__in__ => 
                 {
-                    var (@__var0__,@__var1__) = __in__;
-                    var q = @__var0__;
-                    var n = @__var1__;
+                    var (q,n) = __in__;
                     @Microsoft__Quantum__Canon__ApplyToEach.Apply((@H__, q));
                     foreach (var i in new QRange(1L, n))
                     {
@@ -249,7 +247,7 @@ namespace Grover
                 {
                     var f = __in__;
                     var m = this.@Allocate__.Apply(4L);
-                    bool __arg1__ = true;
+                    bool releaseM = true;
                     try
                     {
                         @CNOT__.Apply((f[0L], m[0L]));
@@ -261,7 +259,7 @@ namespace Grover
                         @CNOT__.Apply((f[3L], m[3L]));
                         @CNOT__.Apply((f[2L], m[3L]));
                         var @q = @Allocate__.Apply();
-                        bool __arg2__ = true;
+                        bool releaseQ = true;
                         try
                         {
                             @X__.Apply(@q);
@@ -283,12 +281,12 @@ namespace Grover
                         }
                         catch
                         {
-                            __arg2__ = false;
+                            releaseQ = false;
                             throw;
                         }
                         finally
                         {
-                            if (__arg2__)
+                            if (releaseQ)
                             {
                                 @Release__.Apply(@q);
                             }
@@ -297,12 +295,12 @@ namespace Grover
                     }
                     catch
                     {
-                        __arg1__ = false;
+                        releaseM = false;
                         throw;
                     }
                     finally
                     {
-                        if (__arg1__)
+                        if (releaseM)
                         {
                             @Release__.Apply(m);
                         }
@@ -556,7 +554,7 @@ namespace Grover
                 return (__in__ => 
                 {
                     var q = this.@Allocate__.Apply(4L);
-                    bool __arg1__ = true;
+                    bool releaseQ = true;
                     try
                     {
                         this.sudokuOracle__.Apply(q);
@@ -571,12 +569,12 @@ namespace Grover
                     }
                     catch
                     {
-                        __arg1__ = false;
+                        releaseQ = false;
                         throw;
                     }
                     finally
                     {
-                        if (__arg1__)
+                        if (releaseQ)
                         {
                             @Release__.Apply(q);
                         }
