@@ -41,7 +41,7 @@ namespace HostPython
             var result_list = new QArray<Result>();
             var result_list_initial = new QArray<Result>();
             var qubit = Allocate__.Apply();
-            var __continue__ = true;
+            var releaseQubit = true;
             try
             {
                 // X turns the freshly allocated Zero qubit into One. Measuring a qubit that is
@@ -50,13 +50,13 @@ namespace HostPython
                 // QRange(1, n) runs from 1 to n inclusive, giving n passes. For n below 1 the
                 // range is empty and no bits are gathered. Each Add builds a new array with one
                 // more element.
-                foreach (var _var_0 in new QRange(1L, n))
+                foreach (var _ in new QRange(1L, n))
                 {
                     result_list_initial = QArray<Result>.Add(result_list_initial, new QArray<Result>(M__.Apply(qubit)));
                 }
                 // Reset brings the qubit back to Zero before finally releases it.
                 Reset__.Apply(qubit);
-                foreach (var _var_1 in new QRange(1L, n))
+                foreach (var _ in new QRange(1L, n))
                 {
                     // Each randomBit call allocates and releases its own qubit, so this loop never
                     // touches the qubit held here.
@@ -70,12 +70,12 @@ namespace HostPython
             catch
             {
                 // On failure the release is skipped and the exception propagates to the caller.
-                __continue__ = false;
+                releaseQubit = false;
                 throw;
             }
             finally
             {
-                if (__continue__)
+                if (releaseQubit)
                 {
                     Release__.Apply(qubit);
                 }

@@ -33,7 +33,7 @@ namespace HostPython
             // Allocate hands out a qubit in the Zero state, which is what makes the H-then-M
             // sequence unbiased.
             var qubit = Allocate__.Apply();
-            var __continue__ = true;
+            var releaseQubit = true;
             try
             {
                 H__.Apply(qubit);
@@ -45,12 +45,12 @@ namespace HostPython
             {
                 // On an exception the flag stops the release in finally, and the exception is
                 // rethrown unchanged.
-                __continue__ = false;
+                releaseQubit = false;
                 throw;
             }
             finally
             {
-                if (__continue__)
+                if (releaseQubit)
                 {
                     Release__.Apply(qubit);
                 }

@@ -51,14 +51,10 @@ namespace QunatumEntanglement {
         private (Result, Result) __Body(QVoid __in__) {
             Result r1 = Result.Zero;
             Result r2 = Result.Zero;
-            Qubit q1;
-            Qubit q2;
-            var __qsVar0__ = Allocate__.Apply();
-            var __qsVar1__ = Allocate__.Apply();
-            q1 = __qsVar0__;
-            q2 = __qsVar1__;
+            var q1 = Allocate__.Apply();
+            var q2 = Allocate__.Apply();
             {
-                var __qsVar2__ = true;
+                var releaseQubits = true;
                 try {
                     H__.Apply(q1);
                     CNOT__.Apply((q1, q2));
@@ -70,10 +66,10 @@ namespace QunatumEntanglement {
                     Reset__.Apply(q2);
 
                 } catch {
-                    __qsVar2__ = false;
+                    releaseQubits = false;
                     throw;
                 } finally {
-                    if (__qsVar2__) {
+                    if (releaseQubits) {
                         Release__.Apply(q1);
                         Release__.Apply(q2);
                     }
