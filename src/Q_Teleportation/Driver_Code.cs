@@ -49,7 +49,7 @@ namespace Q_Teleportation {
             
             #line hidden
             #line 60 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-            var correct = 0L;
+            var trues = 0L;
 
         #line hidden
         #line 61 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
@@ -57,28 +57,28 @@ namespace Q_Teleportation {
 
         #line hidden
         #line 62 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-            var x = default(global::System.Boolean);
+            var sentMessage = default(global::System.Boolean);
 
         #line hidden
         #line 63 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
             foreach (var i in new global::Microsoft.Quantum.Simulation.Core.QRange(1L, count)) {
         #line 64 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-                x = (Random__.Apply(new global::Microsoft.Quantum.Simulation.Core.QArray<global::System.Double>(0.5, 0.5)) == 0L);
+                sentMessage = (Random__.Apply(new global::Microsoft.Quantum.Simulation.Core.QArray<global::System.Double>(0.5, 0.5)) == 0L);
 
         #line hidden
         #line 65 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-                var result = Teleportation__.Apply(x);
+                var result = Teleportation__.Apply(sentMessage);
 
         #line hidden
         #line 66 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
                 if (result) {
         #line hidden
         #line 67 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-                    correct = correct + 1L;
+                    trues = trues + 1L;
                 }
 
         #line 68 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-                if (result == x) {
+                if (result == sentMessage) {
         #line hidden
         #line 69 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
                     equal = equal + 1L;
@@ -87,7 +87,7 @@ namespace Q_Teleportation {
 
         #line hidden
         #line 72 "C:\Users\valvalin\Desktop\Fizyka-kwantowa\Q_teleportation.qs"
-            return (correct,equal);
+            return (trues,equal);
         }
 
 
@@ -113,11 +113,11 @@ namespace Q_Teleportation {
 
         public override Func<QVoid, QVoid> __Body__ { get { return (__in) => {
             var count = 1000L;
-            var (correct,equal) = QuantumSimulator__.Apply(count);
-            var wrong = (1000L - correct);
+            var (trues,equal) = QuantumSimulator__.Apply(count);
+            var falses = (count - trues);
             Message__.Apply("Teleportation result: ");
-            Message__.Apply($"   One: {correct}");
-            Message__.Apply($"   Zero: {wrong}");
+            Message__.Apply($"   One: {trues}");
+            Message__.Apply($"   Zero: {falses}");
             Message__.Apply($"   Equal: {equal}");
 return Microsoft.Quantum.Simulation.Core.QVoid.Instance;
  } ; } }
